@@ -411,12 +411,12 @@ namespace EasyFormatConfig
                     else
                     {
                         localPngFile = localHTMLFileName + "_" + iBarcode.ToString("d2") + ".png";
-                        // The image path is tmpCol.BasePath with the file name appended, and the
-                        // img tag below refers to that same full path.
-                        this.ezc.SavePng(this.tmpCol.BasePath + localPngFile);
+                        // The image is written beside the page, and the img tag below refers to
+                        // that same path.
+                        this.ezc.SavePng(localHTMLLocation + localPngFile);
                         if (localHTML.EndsWith(".html"))
                         {
-                            sw.WriteLine("<img id='imgobj" + iBarcode.ToString() + "' src=\"" + this.tmpCol.BasePath + localPngFile + "\">");
+                            sw.WriteLine("<img id='imgobj" + iBarcode.ToString() + "' src=\"" + localHTMLLocation + localPngFile + "\">");
                         }
                     }
 
@@ -612,10 +612,15 @@ namespace EasyFormatConfig
 
         private void UpdateDisplayInfo()
         {
+            this.statusBar.Text = this.ezc.NumberOfBarcodes.ToString() + " barcode(s)";
         }
 
         private void UpdateUIEnabled()
         {
+            bool hasBarcode = (this.ezc.NumberOfBarcodes > 0);
+            this.btnSaveHTML.Enabled = hasBarcode;
+            this.btnPreviewHTML.Enabled = hasBarcode;
+            this.btnPrintHTML.Enabled = hasBarcode;
         }
     }
 }
