@@ -169,10 +169,13 @@ namespace EasyFormatConfig.Tests
             File.WriteAllText(unknown, "<ProgConfig><SelectedFields><Field name=\"Gate\" format=\"N\" /></SelectedFields></ProgConfig>");
             string other = Path.Combine(folder, "other.xml");
             File.WriteAllText(other, "<Other />");
+            string text = Path.Combine(folder, "list.txt");
+            File.WriteAllText(text, "Carrier");
             const string invalid = "Unable to load the file because it is either not a supported file type or the file has been corrupted.";
 
             Assert.Equal(new[] { invalid }, Ui.Run(form.btnLoad.PerformClick, Ui.FileName(unknown)));
             Assert.Equal(new[] { invalid }, Ui.Run(form.btnLoad.PerformClick, Ui.FileName(other)));
+            Assert.Equal(new[] { invalid }, Ui.Run(form.btnLoad.PerformClick, Ui.FileName(text)));
             Assert.Empty(Ui.Texts(form.lstDataFormat));
         }
 
