@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -44,6 +45,14 @@ namespace EasyFormatConfig.Tests
             return Ui.Field<Control>(sheet, "axBrowser").Text;
         }
 
+        /// <summary>Types text into a box of the sheet and leaves it.</summary>
+        private void Leave(string box, string text)
+        {
+            var textBox = Ui.Field<TextBox>(sheet, box);
+            textBox.Text = text;
+            Ui.Raise(textBox, "OnValidating", new CancelEventArgs());
+        }
+
         [Fact]
         public void GenerateBuildsTheDataStringAndOpensTheSheet()
         {
@@ -77,12 +86,10 @@ namespace EasyFormatConfig.Tests
             OpenSheet();
             var browser = Ui.Field<Control>(sheet, "axBrowser");
 
-            Ui.Field<TextBox>(sheet, "txtHeader").Text = "Gate 12";
-            Ui.Raise(Ui.Field<TextBox>(sheet, "txtHeader"), "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Leave("txtHeader", "Gate 12");
             Assert.Contains("<CENTER>Gate 12</CENTER>", browser.Text);
 
-            Ui.Field<TextBox>(sheet, "txtFooter").Text = "Desk 4";
-            Ui.Raise(Ui.Field<TextBox>(sheet, "txtFooter"), "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Leave("txtFooter", "Desk 4");
             Assert.Contains("<CENTER>Desk 4</CENTER>", browser.Text);
 
             Ui.Field<NumericUpDown>(sheet, "udFactor").Value = 3;
