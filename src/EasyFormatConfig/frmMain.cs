@@ -328,10 +328,11 @@ namespace EasyFormatConfig
             if (!(OrderList.DataSource == null)) dataList = OrderList.DataSource as ArrayList;
 
             int selIndex = lstDataFormat.SelectedIndex;
+            if (selIndex < 0) return;
             dataList.RemoveAt(selIndex);
 
             OrderList.DataSource = null;
-            OrderList.DataSource = dataList;
+            OrderList.DataSource = new ArrayList(dataList);
             OrderList.DisplayMember = "DisplayName";
             OrderList.ValueMember = "ValueName";
 

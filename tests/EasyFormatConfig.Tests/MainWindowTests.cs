@@ -64,6 +64,16 @@ namespace EasyFormatConfig.Tests
 
             Assert.Equal(new[] { "Carrier", "Compartment" }, Ui.Texts(form.lstDataFormat));
             Assert.Equal(1, form.lstDataFormat.SelectedIndex);
+
+            form.btnRemove.PerformClick();
+            Assert.Equal(new[] { "Carrier" }, Ui.Texts(form.lstDataFormat));
+
+            // Declining Clear All while a data field is picked leaves Remove enabled with nothing selected.
+            Ui.Select(form.lstAvailableFields, "Carrier");
+            Ui.Run(form.cmdClearAll.PerformClick, Ui.Reply(DialogResult.No));
+            Assert.True(form.btnRemove.Enabled);
+            form.btnRemove.PerformClick();
+            Assert.Equal(new[] { "Carrier" }, Ui.Texts(form.lstDataFormat));
         }
 
         [Fact]
