@@ -90,6 +90,7 @@ namespace EasyFormatConfig
                 if (!File.Exists(strConfigFilePath))
                 {
                     MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);
+                    return;
                 }
                 //Load XML document
                 XmlDocument xmlReader = new XmlDocument();
@@ -219,7 +220,7 @@ namespace EasyFormatConfig
                                         {
                                             GenericDataFields objGenericField = null;
                                             string strFormat = node.Attributes[Constants.IDS_FORMAT].Value.ToString();
-                                            objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_LINK].Value.ToString());
+                                            objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_LINK]?.Value);
                                             if (strFormat != null && strFormat != Constants.IDS_N_VALUE)
                                             {
                                                 objGenericField.SelectedFormat = strFormat;
@@ -299,7 +300,7 @@ namespace EasyFormatConfig
                 {
                     arrLoadFields.AddRange((ArrayList)lstDataFormat.DataSource);
                 }
-                arrLoadFields.AddRange(loadFields);
+                if (loadFields != null) arrLoadFields.AddRange(loadFields);
                 if (arrLoadFields != null)
                 {
                     lstDataFormat.DataSource = arrLoadFields;
@@ -342,7 +343,7 @@ namespace EasyFormatConfig
                         {
                             if (node.NodeType != XmlNodeType.Comment)
                             {
-                                if (node.Attributes[Constants.IDS_NODE_LINK].Value != null)
+                                if (node.Attributes[Constants.IDS_NODE_LINK] != null)
                                 {
                                     storeDataFields.Add(new GenericDataFields(node.Attributes[Constants.IDS_NODE_NAME].Value.ToString(), node.Attributes[Constants.IDS_FIELD_ATTRIBUTE].Value.ToString(), node.Attributes[Constants.IDS_NODE_LINK].Value.ToString()));
                                 }
@@ -379,7 +380,7 @@ namespace EasyFormatConfig
 
                     if (xmlMainNode[Constants.IDS_TAG_MENUCMD] != null)
                     {
-                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_MENUID].Value != null)
+                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_MENUID] != null)
                         {
                             strMenuId = xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_MENUID].Value.ToString();
                         }
@@ -387,7 +388,7 @@ namespace EasyFormatConfig
                         {
                             strMenuId = "";
                         }
-                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PLUGINID].Value != null)
+                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PLUGINID] != null)
                         {
                             strPluginId = xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PLUGINID].Value.ToString();
                         }
@@ -396,7 +397,7 @@ namespace EasyFormatConfig
                             strPluginId = "";
                         }
 
-                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_EOC].Value != null)
+                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_EOC] != null)
                         {
                             strEOC = xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_EOC].Value.ToString();
                         }
@@ -405,7 +406,7 @@ namespace EasyFormatConfig
                             strEOC = "";
                         }
 
-                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PREFIX].Value != null)
+                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PREFIX] != null)
                         {
                             strPrefix = xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_PREFIX].Value.ToString();
                         }
@@ -414,7 +415,7 @@ namespace EasyFormatConfig
                             strPrefix = "";
                         }
 
-                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_SUFFIX].Value != null)
+                        if (xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_SUFFIX] != null)
                         {
                             strSuffix = xmlMainNode[Constants.IDS_TAG_MENUCMD].Attributes[Constants.IDS_TAG_SUFFIX].Value.ToString();
                         }
@@ -502,6 +503,7 @@ namespace EasyFormatConfig
             if (!File.Exists(strConfigFilePath))
             {
                 MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);
+                return null;
             }
             //Load XML document
             XmlDocument xmlReader = new XmlDocument();
