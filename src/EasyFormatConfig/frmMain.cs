@@ -556,10 +556,10 @@ namespace EasyFormatConfig
                         if (lstDateFormat.Items.Count > 0) lstDateFormat.DataSource = null;
                         lstDateFormat.ClearSelected();
                     }
+                    objConfigReader.bLoadAll = false;
+                    objConfigReader.bShowAll = false;
                 }
                 enableButtons();
-                objConfigReader.bLoadAll = false;
-                objConfigReader.bShowAll = false;
             }
 
         }
