@@ -414,7 +414,7 @@ namespace EasyFormatConfig
                         // The image is written beside the page, and the img tag below refers to
                         // that same path.
                         this.ezc.SavePng(localHTMLLocation + localPngFile);
-                        if (localHTML.EndsWith(".html"))
+                        if (localHTML.EndsWith(".html", StringComparison.OrdinalIgnoreCase))
                         {
                             sw.WriteLine("<img id='imgobj" + iBarcode.ToString() + "' src=\"" + localHTMLLocation + localPngFile + "\">");
                         }
@@ -533,9 +533,7 @@ namespace EasyFormatConfig
                 if (SaveFileDialog1.ShowDialog() != DialogResult.OK)
                     return;
 
-                // This check is case-sensitive, so a name such as "CFG.HTML" is rejected even
-                // though the filter names *.html.
-                if (!SaveFileDialog1.FileName.EndsWith(".html"))
+                if (!SaveFileDialog1.FileName.EndsWith(".html", StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
                     return;

@@ -763,7 +763,7 @@ namespace EasyFormatConfig
                     return;
                 }
 
-                if (!objOpenDialog.FileName.EndsWith(".xml"))
+                if (!objOpenDialog.FileName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("Unable to load the file because it is either not a supported file type or the file has been corrupted.", "EasyBCBP Configuration Utility");
                     return;
@@ -805,7 +805,7 @@ namespace EasyFormatConfig
 
                     if (objSaveDialog.ShowDialog() != DialogResult.OK) return;
 
-                    if (!objSaveDialog.FileName.EndsWith(".xml"))
+                    if (!objSaveDialog.FileName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
                         return;
