@@ -129,7 +129,7 @@ namespace EasyFormatConfig
             }
         }
 
-        public void saveFormats(ListBox tempListBox, String strFileName)
+        public bool saveFormats(ListBox tempListBox, String strFileName)
         {
             try
             {
@@ -163,6 +163,7 @@ namespace EasyFormatConfig
                     xmlWriteConfig.WriteEndElement();
                     xmlWriteConfig.WriteEndDocument();
                     xmlWriteConfig.Close();
+                    return true;
                 }
                 else
                 {
@@ -173,7 +174,7 @@ namespace EasyFormatConfig
             {
                 MessageBox.Show(Constants.ERR_INVALID_FORMAT, Constants.APP_TITILE);
             }
-
+            return false;
         }
 
         public bool loadFormats(ListBox lstDataFormat, String strFileName)

@@ -13,6 +13,7 @@ namespace EasyFormatConfig
     public partial class frmMain : Form
     {
         private bool isTobehandled = true;
+        private bool isSaved = false;
         ConfigReader objConfigReader;
         EZConfigControl ezc = null;
         int nFields_topIndex = 0;
@@ -792,6 +793,7 @@ namespace EasyFormatConfig
         {
             try
             {
+                isSaved = false;
                 lblStatus.Visible = false;
                 ListBox OrderByList = (ListBox)this.Controls["lstDataFormat"];
 
@@ -811,7 +813,7 @@ namespace EasyFormatConfig
                         return;
                     }
 
-                    objConfigReader.saveFormats(OrderByList, objSaveDialog.FileName);
+                    isSaved = objConfigReader.saveFormats(OrderByList, objSaveDialog.FileName);
                 }
                 else
                 {
@@ -833,6 +835,7 @@ namespace EasyFormatConfig
                 if (result == DialogResult.Yes)
                 {
                     btnSave_Click(sender, null);
+                    e.Cancel = !isSaved;
                 }
             }
         }
