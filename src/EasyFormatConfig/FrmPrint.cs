@@ -356,8 +356,11 @@ namespace EasyFormatConfig
             // A null path means the preview case: a temp page that the browser loads. A non-null
             // path means the save case, where the page is written to the path the user chose.
             bool updateInternalHTML = (localHTML == null);
-            StreamWriter sw;
+            StreamWriter sw = null;
             string localPngFile;
+            // SavePng writes the active barcode, so the loop selects each barcode in turn and the
+            // finally block restores the original selection.
+            int iOld = ezc.ActiveBarcode;
 
             if (updateInternalHTML)
             {
@@ -388,10 +391,6 @@ namespace EasyFormatConfig
                 sw.WriteLine("<BR><BR>");
                 sw.WriteLine("<p align=center>");
 
-                // SavePng writes the active barcode, so the loop selects each barcode in turn and
-                // restores the original selection afterwards.
-                int iOld = ezc.ActiveBarcode;
-
                 // Barcodes are numbered from 1 to NumberOfBarcodes; with none, the page only has
                 // its header, script and footer.
                 for (int iBarcode = 1; iBarcode <= ezc.NumberOfBarcodes; iBarcode++)
@@ -421,10 +420,6 @@ namespace EasyFormatConfig
                     }
 
                 }
-
-                // If a write above throws, the catch only shows the message, so this restore and
-                // the Close below are skipped.
-                ezc.ActiveBarcode = iOld;
 
                 sw.WriteLine("</p>");
                 sw.WriteLine("<script language='javascript'>");
@@ -460,6 +455,12 @@ namespace EasyFormatConfig
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "EasyBCBP Configuration Utility");
+            }
+            finally
+            {
+                // Also when a write above throws: the selection is restored and the file closed.
+                ezc.ActiveBarcode = iOld;
+                if (sw != null) sw.Close();
             }
         }
 
