@@ -86,7 +86,7 @@ namespace EasyFormatConfig
             string strAll = bShowAll.ToString().ToLower();
             try
             {
-                string strConfigFilePath = getHomePath() + "Config.xml";
+                string strConfigFilePath = getHomePath() + Constants.IDS_FILE_NAME;
                 if (!File.Exists(strConfigFilePath))
                 {
                     MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);
@@ -110,7 +110,7 @@ namespace EasyFormatConfig
 
                         foreach (XmlNode node in xmlChildNode)
                         {
-                            if (node.NodeType != XmlNodeType.Comment && node.Attributes["ShowAlways"].Value.ToString() != strAll)
+                            if (node.NodeType != XmlNodeType.Comment && node.Attributes[Constants.IDS_SHOW_ATTRIBUTE].Value.ToString() != strAll)
                             {
                                 storeSeperatorField.Add(new GenericDataFields(node.Attributes[Constants.IDS_NODE_NAME].Value.ToString(), node.Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString()));
                             }
@@ -187,7 +187,7 @@ namespace EasyFormatConfig
                 xmlConfigFile.XmlResolver = null;
                 xmlTemplateFile.XmlResolver = null;
                 xmlTemplateFile.Load(strFileName);
-                xmlConfigFile.Load(getHomePath() + "Config.xml");
+                xmlConfigFile.Load(getHomePath() + Constants.IDS_FILE_NAME);
                 //Select main node
                 XmlNode xmlNode = xmlTemplateFile.SelectSingleNode("//" + Constants.IDS_NODE_PROGRAMCONFIG);
                 if (xmlNode != null)
@@ -319,7 +319,7 @@ namespace EasyFormatConfig
         {
             try
             {
-                string strConfigFilePath = getHomePath() + "Config.xml";
+                string strConfigFilePath = getHomePath() + Constants.IDS_FILE_NAME;
                 if (!File.Exists(strConfigFilePath))
                 {
                     MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);
@@ -368,7 +368,7 @@ namespace EasyFormatConfig
 
                         foreach (XmlNode node in xmlChildNode)
                         {
-                            if (node.NodeType != XmlNodeType.Comment && node.Attributes["ShowAlways"].Value.ToString() == Constants.IDS_TRUE)
+                            if (node.NodeType != XmlNodeType.Comment && node.Attributes[Constants.IDS_SHOW_ATTRIBUTE].Value.ToString() == Constants.IDS_TRUE)
                             {
                                 storeSeperatorField.Add(new GenericDataFields(node.Attributes[Constants.IDS_NODE_NAME].Value.ToString(), node.Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString()));
                             }
@@ -461,7 +461,7 @@ namespace EasyFormatConfig
         public void populateDateFields(String linkvalue)
         {
             #region Test
-            string strConfigFilePath = getHomePath() + "Config.xml";
+            string strConfigFilePath = getHomePath() + Constants.IDS_FILE_NAME;
             if (!File.Exists(strConfigFilePath))
             {
                 MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);
@@ -500,7 +500,7 @@ namespace EasyFormatConfig
 
         public String getLinkFieldFromValue(String value)
         {
-            string strConfigFilePath = getHomePath() + "Config.xml";
+            string strConfigFilePath = getHomePath() + Constants.IDS_FILE_NAME;
             if (!File.Exists(strConfigFilePath))
             {
                 MessageBox.Show(Constants.MSG_CONFIG_FILE_NOT_FOUND, Constants.APP_TITILE);

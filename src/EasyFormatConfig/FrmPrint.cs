@@ -106,7 +106,7 @@ namespace EasyFormatConfig
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "EasyBCBP Configuration Utility");
+                MessageBox.Show(ex.Message, Constants.APP_TITILE);
             }
         }
 
@@ -454,7 +454,7 @@ namespace EasyFormatConfig
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "EasyBCBP Configuration Utility");
+                MessageBox.Show(ex.Message, Constants.APP_TITILE);
             }
             finally
             {
@@ -516,7 +516,7 @@ namespace EasyFormatConfig
                 this.axBrowser.ExecWB(SHDocVw.OLECMDID.OLECMDID_PRINT, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER);
             } catch (Exception)
             {
-                MessageBox.Show("Unable to perform the operation", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_PREVFAIL, Constants.APP_TITILE);
             }
         }
 
@@ -536,14 +536,14 @@ namespace EasyFormatConfig
 
                 if (!SaveFileDialog1.FileName.EndsWith(".html", StringComparison.OrdinalIgnoreCase))
                 {
-                    MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
+                    MessageBox.Show(Constants.ERR_INVALID_FORMAT, Constants.APP_TITILE);
                     return;
                 }
                 UpdateHTML(SaveFileDialog1.FileName);
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "EasyBCBP Configuration Utility");
+                MessageBox.Show(ex.Message, Constants.APP_TITILE);
             }
         }
 
@@ -605,7 +605,7 @@ namespace EasyFormatConfig
             }
             catch (Exception)
             {
-                MessageBox.Show("Unable to perform the operation", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_PREVFAIL, Constants.APP_TITILE);
             }
         }
 

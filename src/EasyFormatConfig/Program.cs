@@ -21,7 +21,7 @@ namespace EasyFormatConfig
                 Application.Run(new frmMain());
             }
             catch (Exception)
-            { MessageBox.Show("Unable to load. Re-installing the application may help.", Constants.APP_TITILE); }
+            { MessageBox.Show(Constants.ERR_COMPONENTS_MISSING, Constants.APP_TITILE); }
         }
     }
 }

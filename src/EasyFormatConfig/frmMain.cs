@@ -53,39 +53,39 @@ namespace EasyFormatConfig
                 nFields_topIndex = SourceList.TopIndex;
                 genericObj = (ConfigReader.GenericDataFields)SourceDataList[SourceList.SelectedIndex];
 
-                if ((genericObj.LinkFields != "N" && genericObj.LinkFields != null) &&  (lstDateFormat.SelectedValue != null))
+                if ((genericObj.LinkFields != Constants.IDS_N_VALUE && genericObj.LinkFields != null) &&  (lstDateFormat.SelectedValue != null))
                 {
                     ConfigReader.GenericDataFields obj = new ConfigReader.GenericDataFields(genericObj.DisplayName, genericObj.ValueName, genericObj.LinkFields);
                     obj.SelectedFormat = lstDateFormat.SelectedValue.ToString();
                     dataList.Add(obj);
                     OrderList.DataSource = null;
                     OrderList.DataSource = dataList;
-                    OrderList.DisplayMember = "DisplayName";
-                    OrderList.ValueMember = "ValueName";
+                    OrderList.DisplayMember = Constants.IDS_DISP;
+                    OrderList.ValueMember = Constants.IDS_VAL;
                 }
                 else
                 {
-                    if ((genericObj.LinkFields != "N" && genericObj.LinkFields != null) && (lstDateFormat.SelectedValue == null))
+                    if ((genericObj.LinkFields != Constants.IDS_N_VALUE && genericObj.LinkFields != null) && (lstDateFormat.SelectedValue == null))
                     {
                         lstDateFormat.SelectedIndexChanged -= new EventHandler(lstDateFormat_SelectedIndexChanged);
                         ConfigReader.GenericDataFields obj = new ConfigReader.GenericDataFields(genericObj.DisplayName, genericObj.ValueName, genericObj.LinkFields);
-                        obj.SelectedFormat = "N";
+                        obj.SelectedFormat = Constants.IDS_N_VALUE;
                         dataList.Add(obj);
                         OrderList.DataSource = null;
                         OrderList.DataSource = dataList;
-                        OrderList.DisplayMember = "DisplayName";
-                        OrderList.ValueMember = "ValueName";
+                        OrderList.DisplayMember = Constants.IDS_DISP;
+                        OrderList.ValueMember = Constants.IDS_VAL;
                         lstDateFormat.SelectedIndexChanged += new EventHandler(lstDateFormat_SelectedIndexChanged);
                     }
                     else
                     {
                         ConfigReader.GenericDataFields obj = new ConfigReader.GenericDataFields(genericObj.DisplayName, genericObj.ValueName);
-                        obj.SelectedFormat = "N";
+                        obj.SelectedFormat = Constants.IDS_N_VALUE;
                         dataList.Add(obj);
                         OrderList.DataSource = null;
                         OrderList.DataSource = dataList;
-                        OrderList.DisplayMember = "DisplayName";
-                        OrderList.ValueMember = "ValueName";
+                        OrderList.DisplayMember = Constants.IDS_DISP;
+                        OrderList.ValueMember = Constants.IDS_VAL;
                     }
                 }
             }
@@ -99,8 +99,8 @@ namespace EasyFormatConfig
 
                     OrderList.DataSource = null;
                     OrderList.DataSource = dataList;
-                    OrderList.DisplayMember = "DisplayName";
-                    OrderList.ValueMember = "ValueName";
+                    OrderList.DisplayMember = Constants.IDS_DISP;
+                    OrderList.ValueMember = Constants.IDS_VAL;
                 }
             }
             OrderList.SelectedIndexChanged += new EventHandler(lstDataFormat_SelectedIndexChanged);
@@ -164,7 +164,7 @@ namespace EasyFormatConfig
                         {
                             ConfigReader.GenericDataFields genObjData = (ConfigReader.GenericDataFields)AvailFieldsDatasource[AvailFields.SelectedIndex];
 
-                            if (genObjData.LinkFields != "N")
+                            if (genObjData.LinkFields != Constants.IDS_N_VALUE)
                             {
                                 objConfigReader.populateDateFields(genObjData.LinkFields);
                                 BindDateFormatFields();
@@ -334,8 +334,8 @@ namespace EasyFormatConfig
 
             OrderList.DataSource = null;
             OrderList.DataSource = new ArrayList(dataList);
-            OrderList.DisplayMember = "DisplayName";
-            OrderList.ValueMember = "ValueName";
+            OrderList.DisplayMember = Constants.IDS_DISP;
+            OrderList.ValueMember = Constants.IDS_VAL;
 
             if (selIndex < lstDataFormat.Items.Count)
                 lstDataFormat.SelectedIndex = selIndex;
@@ -362,7 +362,7 @@ namespace EasyFormatConfig
                 {
                     ConfigReader.GenericDataFields genObjData = (ConfigReader.GenericDataFields)lstDataFormat.Items[(int)i];
                     DataStrToBarcode = DataStrToBarcode + genObjData.ValueName.ToString();
-                    if (genObjData.SelectedFormat.ToString() != "N")
+                    if (genObjData.SelectedFormat.ToString() != Constants.IDS_N_VALUE)
                     {
                         DataStrToBarcode = DataStrToBarcode + genObjData.SelectedFormat.ToString();
                     }
@@ -378,7 +378,7 @@ namespace EasyFormatConfig
             }
             else
             {
-                MessageBox.Show("Please select data fields to generate barcode", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_NO_DATAFIELDS, Constants.APP_TITILE);
                 return false;
             }
         }
@@ -397,20 +397,20 @@ namespace EasyFormatConfig
 
                     ConfigReader.GenericDataFields genDataObj = (ConfigReader.GenericDataFields)dataList[lstDataFormat.SelectedIndex];
 
-                    if ((genDataObj.LinkFields != null && genDataObj.LinkFields != "N") && (lstDateFormat.SelectedValue != null))
+                    if ((genDataObj.LinkFields != null && genDataObj.LinkFields != Constants.IDS_N_VALUE) && (lstDateFormat.SelectedValue != null))
                     {
                         genDataObj.SelectedFormat = lstDateFormat.SelectedValue.ToString();
                     }
                     else
                     {
-                        if ((genDataObj.LinkFields != null && genDataObj.LinkFields != "N") && (lstDateFormat.SelectedValue == null))
+                        if ((genDataObj.LinkFields != null && genDataObj.LinkFields != Constants.IDS_N_VALUE) && (lstDateFormat.SelectedValue == null))
                         {
-                            genDataObj.SelectedFormat = "N";
+                            genDataObj.SelectedFormat = Constants.IDS_N_VALUE;
                         }
                     }
 
-                    lstDataFormat.DisplayMember = "DisplayName";
-                    lstDataFormat.ValueMember = "ValueName";
+                    lstDataFormat.DisplayMember = Constants.IDS_DISP;
+                    lstDataFormat.ValueMember = Constants.IDS_VAL;
                 }
             }
         }
@@ -424,14 +424,14 @@ namespace EasyFormatConfig
             {
                 ConfigReader.GenericDataFields genDataObj = (ConfigReader.GenericDataFields)dataList[lstDataFormat.SelectedIndex];
 
-                if ((genDataObj.LinkFields != "N" && (genDataObj.LinkFields != null)) && (genDataObj.LinkFields != ""))
+                if ((genDataObj.LinkFields != Constants.IDS_N_VALUE && (genDataObj.LinkFields != null)) && (genDataObj.LinkFields != ""))
                 {
                     string lLinkField = objConfigReader.getLinkFieldFromValue(genDataObj.ValueName);
                     if (lLinkField != null && lLinkField != "")
                     {
                         objConfigReader.populateDateFields(lLinkField);
                         BindDateFormatFields();
-                        if (genDataObj.SelectedFormat != "N")
+                        if (genDataObj.SelectedFormat != Constants.IDS_N_VALUE)
                         {
                             lstDateFormat.SelectedValue = genDataObj.SelectedFormat;
                         }
@@ -548,7 +548,7 @@ namespace EasyFormatConfig
             if (lstDataFormat.Items.Count > 0)
             {
                 DialogResult result;
-                result = MessageBox.Show("Are you sure you want to clear all selected field(s)?", "EasyBCBP Configuration Utility", MessageBoxButtons.YesNo);
+                result = MessageBox.Show(Constants.ERR_CLEAR, Constants.APP_TITILE, MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
                     lstDataFormat.DataSource = null;
@@ -586,8 +586,8 @@ namespace EasyFormatConfig
 
                     Box.DataSource = null;
                     Box.DataSource = dataList;
-                    Box.DisplayMember = "DisplayName";
-                    Box.ValueMember = "ValueName";
+                    Box.DisplayMember = Constants.IDS_DISP;
+                    Box.ValueMember = Constants.IDS_VAL;
                     Box.SelectedIndex = SelIndex - 1;
                 }
             }
@@ -609,8 +609,8 @@ namespace EasyFormatConfig
 
                     Box.DataSource = null;
                     Box.DataSource = dataList;
-                    Box.DisplayMember = "DisplayName";
-                    Box.ValueMember = "ValueName";
+                    Box.DisplayMember = Constants.IDS_DISP;
+                    Box.ValueMember = Constants.IDS_VAL;
                     Box.SelectedIndex = SelIndex + 1;
                 }
             }
@@ -633,7 +633,7 @@ namespace EasyFormatConfig
                 }
                 catch (Exception er)
                 {
-                    MessageBox.Show("Unable to load. Re-installing the application may help.", "EasyBCBP Configuration Utility");
+                    MessageBox.Show(Constants.ERR_COMPONENTS_MISSING, Constants.APP_TITILE);
                     return;
                 }
             }
@@ -643,12 +643,12 @@ namespace EasyFormatConfig
             if (UpdateBarcode())
                 try
                 {
-                    FrmPrint frm = new FrmPrint(ezc, "EasyBCBP Configuration Utility");
+                    FrmPrint frm = new FrmPrint(ezc, Constants.APP_TITILE);
                     frm.ShowDialog(this);
                 }
                 catch (Exception er)
                 {
-                    MessageBox.Show("Unable to load. Re-installing the application may help.", "EasyBCBP Configuration Utility");
+                    MessageBox.Show(Constants.ERR_COMPONENTS_MISSING, Constants.APP_TITILE);
                 }
 
         }
@@ -662,13 +662,13 @@ namespace EasyFormatConfig
                 if (dataSource != null)
                 {
                     lstAvailableFields.DataSource = dataSource;
-                    lstAvailableFields.DisplayMember = "DisplayName";
-                    lstAvailableFields.ValueMember = "ValueName";
+                    lstAvailableFields.DisplayMember = Constants.IDS_DISP;
+                    lstAvailableFields.ValueMember = Constants.IDS_VAL;
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Unable to read configuration file.Please re-install application", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_CONFIG_FILE_COURRPTED, Constants.APP_TITILE);
             }
         }
 
@@ -680,13 +680,13 @@ namespace EasyFormatConfig
                 if (dataSource != null)
                 {
                     lstMultiSeparators.DataSource = dataSource;
-                    lstMultiSeparators.DisplayMember = "DisplayName";
-                    lstMultiSeparators.ValueMember = "ValueName";
+                    lstMultiSeparators.DisplayMember = Constants.IDS_DISP;
+                    lstMultiSeparators.ValueMember = Constants.IDS_VAL;
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Unable to read configuration file.Please re-install application", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_CONFIG_FILE_COURRPTED, Constants.APP_TITILE);
             }
         }
 
@@ -705,8 +705,8 @@ namespace EasyFormatConfig
                     lstDateFormat.DataSource = dataSource;
                     lstDateFormat.SelectedItems.Clear();
                     lstDateFormat.ClearSelected();
-                    lstDateFormat.DisplayMember = "DisplayName";
-                    lstDateFormat.ValueMember = "ValueName";
+                    lstDateFormat.DisplayMember = Constants.IDS_DISP;
+                    lstDateFormat.ValueMember = Constants.IDS_VAL;
                     lstDataFormat.SelectedIndexChanged += new EventHandler(lstDataFormat_SelectedIndexChanged);
                     lstDateFormat.SelectedIndexChanged += new EventHandler(lstDateFormat_SelectedIndexChanged);
                 }
@@ -719,7 +719,7 @@ namespace EasyFormatConfig
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Unable to read configuration file.Please re-install application", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_CONFIG_FILE_COURRPTED, Constants.APP_TITILE);
             }
         }
 
@@ -733,9 +733,9 @@ namespace EasyFormatConfig
                 ArrayList OrderByList = new ArrayList();
                 if (!(lstDataFormat.DataSource == null)) OrderByList = lstDataFormat.DataSource as ArrayList;
                 ConfigReader.GenericDataFields OrderByObj = (ConfigReader.GenericDataFields)OrderByList[lstDataFormat.SelectedIndex];
-                OrderByObj.SelectedFormat = "N";
-                lstDataFormat.DisplayMember = "DisplayName";
-                lstDataFormat.ValueMember = "ValueName";
+                OrderByObj.SelectedFormat = Constants.IDS_N_VALUE;
+                lstDataFormat.DisplayMember = Constants.IDS_DISP;
+                lstDataFormat.ValueMember = Constants.IDS_VAL;
                 lstDataFormat.DataSource = OrderByList;
             }
             lstDateFormat.SelectedIndex = -1;
@@ -766,7 +766,7 @@ namespace EasyFormatConfig
 
                 if (!objOpenDialog.FileName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
-                    MessageBox.Show("Unable to load the file because it is either not a supported file type or the file has been corrupted.", "EasyBCBP Configuration Utility");
+                    MessageBox.Show(Constants.ERR_INVALID_FILE, Constants.APP_TITILE);
                     return;
                 }
 
@@ -779,13 +779,13 @@ namespace EasyFormatConfig
                         chkShowAll.Checked = true;
                     }
                     lstDataFormat.SelectedIndex = lstDataFormat.Items.Count - 1;
-                    lblStatus.Text = "Loaded " + strpath;
+                    lblStatus.Text = Constants.STATUS_LOAD + strpath;
                     lblStatus.Visible = true;
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Operation failed", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_OPFAIL, Constants.APP_TITILE);
             }
         }
 
@@ -803,13 +803,13 @@ namespace EasyFormatConfig
                     objSaveDialog.AddExtension = true;
                     objSaveDialog.DefaultExt = ".xml";
                     objSaveDialog.Filter = "xml(*.xml)|*.xml";
-                    objSaveDialog.FileName = "EasyBCBP_Config.xml";
+                    objSaveDialog.FileName = Constants.IDS_SAVE_FILE_NAME;
 
                     if (objSaveDialog.ShowDialog() != DialogResult.OK) return;
 
                     if (!objSaveDialog.FileName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                     {
-                        MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
+                        MessageBox.Show(Constants.ERR_INVALID_FORMAT, Constants.APP_TITILE);
                         return;
                     }
 
@@ -817,12 +817,12 @@ namespace EasyFormatConfig
                 }
                 else
                 {
-                    MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
+                    MessageBox.Show(Constants.ERR_INVALID_FORMAT, Constants.APP_TITILE);
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Unable to save file in the specified format.", "EasyBCBP Configuration Utility");
+                MessageBox.Show(Constants.ERR_INVALID_FORMAT, Constants.APP_TITILE);
             }
         }
 
@@ -831,7 +831,7 @@ namespace EasyFormatConfig
             if (lstDataFormat.Items.Count > 0)
             {
                 DialogResult result;
-                result = MessageBox.Show("Do you want to save the current configuration?", "EasyBCBP Configuration Utility", MessageBoxButtons.YesNo);
+                result = MessageBox.Show(Constants.MSG_ON_EXIT, Constants.APP_TITILE, MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
                     btnSave_Click(sender, null);
