@@ -209,9 +209,7 @@ namespace EasyFormatConfig
                             else
                             {
                                 bShowAll = false;
-                                XmlNode xmlMainNode;
-                                xmlMainNode = null;
-                                xmlMainNode = xmlConfigFile.SelectSingleNode("//" + Constants.IDS_NODE_FIELD);
+                                XmlNode xmlMainNode = xmlConfigFile.SelectSingleNode("//" + Constants.IDS_NODE_FIELD);
 
                                 for (int loopVar = 0; loopVar < xmlMainNode.ChildNodes.Count; loopVar++)
                                 {
@@ -219,9 +217,8 @@ namespace EasyFormatConfig
                                     {
                                         if (xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString() == node.Attributes[Constants.IDS_NODE_NAME].Value.ToString())
                                         {
-                                            GenericDataFields objGenericField = null;
                                             string strFormat = node.Attributes[Constants.IDS_FORMAT].Value.ToString();
-                                            objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_LINK]?.Value);
+                                            GenericDataFields objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_LINK]?.Value);
                                             if (strFormat != null && strFormat != Constants.IDS_N_VALUE)
                                             {
                                                 objGenericField.SelectedFormat = strFormat;
@@ -241,7 +238,6 @@ namespace EasyFormatConfig
                                 }
                                 if (!bFound)
                                 {
-                                    xmlMainNode = null;
                                     xmlMainNode = xmlConfigFile.SelectSingleNode("//" + Constants.IDS_NODE_SEPERATOR);
                                     for (int loopVar = 0; loopVar < xmlMainNode.ChildNodes.Count; loopVar++)
                                     {
@@ -249,8 +245,7 @@ namespace EasyFormatConfig
                                         {
                                             if (xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString() == node.Attributes[Constants.IDS_NODE_NAME].Value.ToString())
                                             {
-                                                GenericDataFields objGenericField = null;
-                                                objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString());
+                                                GenericDataFields objGenericField = new GenericDataFields(xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_NODE_NAME].Value.ToString(), xmlMainNode.ChildNodes[loopVar].Attributes[Constants.IDS_SEPERATOR_ATTRIBUTE].Value.ToString());
                                                 objGenericField.SelectedFormat = Constants.IDS_N_VALUE;
                                                 if (objGenericField != null)
                                                 {
@@ -525,8 +520,7 @@ namespace EasyFormatConfig
         public string getHomePath()
         {
             string strPath = Application.ExecutablePath;
-            int nPos = 0;
-            nPos = strPath.LastIndexOf('\\');
+            int nPos = strPath.LastIndexOf('\\');
             string strRetPath = strPath.Substring(0, nPos + 1);
             strRetPath = strRetPath.Replace('\\', '/');
             return strRetPath;

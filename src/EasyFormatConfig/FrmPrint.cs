@@ -125,7 +125,7 @@ namespace EasyFormatConfig
             this.txtFooter.Text = "Configuration: " + this.ezc.Tag;
             // The designer sets 2 before the handler is attached, so the change to 1 here raises
             // ValueChanged, which already builds the page once.
-            this.udFactor.Value = int.Parse("1");
+            this.udFactor.Value = 1;
         }
 
         private void InitializeComponent()

@@ -353,14 +353,13 @@ namespace EasyFormatConfig
         public bool UpdateBarcode()
         {
             short i = 0;
-            string DataStrToBarcode = null;
-            DataStrToBarcode = objConfigReader.PluginId + objConfigReader.MenuId + objConfigReader.Prefix;
+            string DataStrToBarcode = objConfigReader.PluginId + objConfigReader.MenuId + objConfigReader.Prefix;
 
             if (lstDataFormat.Items.Count > 0)
             {
                 for (i = 0; i <= lstDataFormat.Items.Count - 1; i++)
                 {
-                    ConfigReader.GenericDataFields genObjData = (ConfigReader.GenericDataFields)lstDataFormat.Items[(int)i];
+                    ConfigReader.GenericDataFields genObjData = (ConfigReader.GenericDataFields)lstDataFormat.Items[i];
                     DataStrToBarcode = DataStrToBarcode + genObjData.ValueName.ToString();
                     if (genObjData.SelectedFormat.ToString() != Constants.IDS_N_VALUE)
                     {
@@ -580,7 +579,7 @@ namespace EasyFormatConfig
             {
                 if (SelIndex > 0)
                 {
-                    ConfigReader.GenericDataFields genObjxml = (ConfigReader.GenericDataFields)dataList[(int)SelIndex];
+                    ConfigReader.GenericDataFields genObjxml = (ConfigReader.GenericDataFields)dataList[SelIndex];
                     dataList.RemoveAt(SelIndex);
                     dataList.Insert(SelIndex - 1, genObjxml);
 
@@ -603,7 +602,7 @@ namespace EasyFormatConfig
             {
                 if ((SelIndex > -1) && (SelIndex < (dataList.Count - 1)))
                 {
-                    ConfigReader.GenericDataFields genObjxml = (ConfigReader.GenericDataFields)dataList[(int)SelIndex];
+                    ConfigReader.GenericDataFields genObjxml = (ConfigReader.GenericDataFields)dataList[SelIndex];
                     dataList.RemoveAt(SelIndex);
                     dataList.Insert(SelIndex + 1, genObjxml);
 
