@@ -176,7 +176,7 @@ namespace EasyFormatConfig
             this.btnPreviewHTML.Size = new System.Drawing.Size(127, 24);
             this.btnPreviewHTML.TabIndex = 16;
             this.btnPreviewHTML.Text = "Preview...";
-            this.btnPreviewHTML.Click += new System.EventHandler(this.button1_Click);
+            this.btnPreviewHTML.Click += new System.EventHandler(this.btnPreviewHTML_Click);
             // 
             // udFactor
             // 
@@ -595,7 +595,7 @@ namespace EasyFormatConfig
             }
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnPreviewHTML_Click(object sender, System.EventArgs e)
         {
             try
             {
