@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Text;
-using System.Web;
 using System.Xml;
 using System.Collections;
 using System.Windows.Forms;

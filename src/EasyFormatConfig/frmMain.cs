@@ -1,12 +1,8 @@
 using System;
-using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using System.Collections;
 using HHP.DataCollection.EZConfig;
 using System.IO;
-using System.Security.Cryptography;
 
 namespace EasyFormatConfig
 {
