@@ -481,9 +481,8 @@ namespace EasyFormatConfig
 
         private void FrmPrint_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Character 27 is Escape; KeyPreview lets the form see the key even when a child
-            // control has focus.
-            if (e.KeyChar == 27) // Escape key
+            // KeyPreview lets the form see the key even when a child control has focus.
+            if (e.KeyChar == (char)Keys.Escape)
                 this.Close();
         }
 
